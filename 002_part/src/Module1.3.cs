@@ -1,0 +1,130 @@
+internal partial class Module1 {
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool StringsMatch(sbyte* first, sbyte* second) {
+        while (true) {
+            sbyte left = *first;
+            sbyte right = *second;
+            if (left != right) {
+                return false;
+            }
+            if (left == 0) {
+                return true;
+            }
+            first = (sbyte*)((nint)first + 1);
+            second = (sbyte*)((nint)second + 1);
+        }
+    }
+
+    internal static unsafe Writer._objref_mWriter* NilWriter() { return eyc(); }
+
+    internal static unsafe Writer._objref_mWriter* NarrowWriter(CORBA.Object* obj) {
+        if (obj != null) {
+            // The 32-bit field at offset 4 is tested first; 0 and 1 give the same result as a null
+            // obj.
+            uint objRef = (uint)(*(int*)((nint)obj + 4));
+            if (objRef != 0u && objRef != 1u) {
+                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frs(objRef, bzo);
+                Writer._objref_mWriter* result;
+                // A null from frs is replaced by eyc(), so callers get the same value as for
+                // unusable input.
+                if (narrowed != null) {
+                    result = narrowed;
+                } else {
+                    result = eyc();
+                }
+                return result;
+            }
+        }
+        return eyc();
+    }
+
+    internal static unsafe Writer._objref_mWriter* UncheckedNarrowWriter(CORBA.Object* obj) {
+        if (obj != null) {
+            uint objRef = (uint)(*(int*)((nint)obj + 4));
+            // Same checks as NarrowWriter, with frt used in place of frs.
+            if (objRef != 0u && objRef != 1u) {
+                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frt(objRef, bzo);
+                Writer._objref_mWriter* result;
+                if (narrowed != null) {
+                    result = narrowed;
+                } else {
+                    result = eyc();
+                }
+                return result;
+            }
+        }
+        return eyc();
+    }
+
+    internal static unsafe void WriteFloatValue(_0RL_cd_676D4F73C2F8AF78_00000000* descriptor, cdrStream* stream) {
+        // Float and bool descriptors both hold their value at byte offset 64; each read must use
+        // the same offset as its write.
+        exc(*(float*)((nint)descriptor + 64), stream);
+    }
+
+    internal static unsafe void ReadFloatValue(_0RL_cd_676D4F73C2F8AF78_00000000* descriptor, cdrStream* stream) {
+        exd((float*)((nint)descriptor + 64), stream);
+    }
+
+    internal static unsafe void WriteBoolValue(_0RL_cd_676D4F73C2F8AF78_30000000* descriptor, cdrStream* stream) {
+        exa(stream, *(byte*)((nint)descriptor + 64) != 0);
+    }
+
+    internal static unsafe void ReadBoolValue(_0RL_cd_676D4F73C2F8AF78_30000000* descriptor, cdrStream* stream) {
+        *(bool*)((nint)descriptor + 64) = exb(stream);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsWriterRepositoryId(Writer._pof_mWriter* factory, sbyte* repoId) {
+        return (nint)repoId == (nint)bzo || StringsMatch(repoId, bzo);
+    }
+
+    internal static unsafe void* PointerToInterface(Writer._impl_mWriter* servant, sbyte* repoId) {
+        // Pointer identity is tried before the byte-by-byte comparisons, which run only when
+        // neither pointer matches exactly.
+        if ((nint)repoId == (nint)bzo) {
+            // Both the identity and string-match paths for bzo return the address 12 bytes below
+            // servant.
+            return (void*)((nint)servant - 12);
+        }
+        sbyte* objectRepoId = *(sbyte**)ccz;
+        if ((nint)repoId == (nint)objectRepoId) {
+            // The object repository id yields the fixed value 1, not an address derived from
+            // servant.
+            return (void*)1;
+        }
+        if (StringsMatch(repoId, bzo)) {
+            return (void*)((nint)servant - 12);
+        }
+        if (StringsMatch(repoId, objectRepoId)) {
+            return (void*)1;
+        }
+        return null;
+    }
+
+    internal static unsafe sbyte* MostDerivedRepositoryId(Writer._impl_mWriter* servant) { return bzo; }
+
+    internal static unsafe float CurrentCursorPositionX(mWriterSVC_impl* service) {
+        return myWord.Obj.oCurrentCursorPositionX();
+    }
+
+    internal static unsafe float CurrentCursorPositionY(mWriterSVC_impl* service) {
+        return myWord.Obj.oCurrentCursorPositionY();
+    }
+
+    internal static unsafe void GotoStart(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+        myWord.Obj.gotoStart();
+    }
+
+    internal static unsafe void GotoEnd(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+        myWord.Obj.gotoEnd();
+    }
+
+    internal static unsafe void GotoStartOfLine(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+        myWord.Obj.gotoStartOfLine();
+    }
+
+    internal static unsafe void GotoEndOfLine(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+        myWord.Obj.gotoEndOfLine();
+    }
+}
