@@ -190,12 +190,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Writes what the FILE holds, from _base (word 8) up to _ptr (word 0), to its descriptor
-    /// (word 16); true when that worked.
+    /// Writes what a FILE being written (_IOWRT, 2 in _flag, word 12) holds, from _base (word 8)
+    /// up to _ptr (word 0), to its descriptor (word 16); true when that worked.
     /// </summary>
     private static unsafe bool crtFlush(int file)
     {
-        int n = *(int*)file - *(int*)(file + 8);
+        int n = (*(int*)(file + 12) & 2) != 0 ? *(int*)file - *(int*)(file + 8) : 0;
         bool done = n <= 0 || crtWrite(*(int*)(file + 16), (void*)*(int*)(file + 8), (nuint)n) == n;
         *(int*)file = *(int*)(file + 8);
         return done;

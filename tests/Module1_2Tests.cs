@@ -32,11 +32,12 @@ public unsafe class Module1_2Tests
         return fd;
     }
 
-    static byte* Iob(int fd)
+    // flag 2 (_IOWRT): a stream being written; 1 (_IOREAD): one being read
+    static byte* Iob(int fd, int flag = 2)
     {
         byte* f = N(32);
         *(int*)f = *(int*)(f + 8) = (int)N(64);
-        *(int*)(f + 4) = 64; *(int*)(f + 16) = fd;
+        *(int*)(f + 4) = 64; *(int*)(f + 12) = flag; *(int*)(f + 16) = fd;
         return f;
     }
 
@@ -250,6 +251,11 @@ public unsafe class Module1_2Tests
         Assert.Equal("abc", File.ReadAllText(path));
         E(0, W(a, 84) | a[80]);
         E((int)a + 8, W(a, 16));
+        // a stream being read: what it has read is not written back, and the close succeeds
+        f = Iob(Fd(path, FileAccess.Read), 1);
+        dsm(k, (_iobuf*)f, std.lk._Initfl._Openfl);
+        *(int*)f += 2;
+        E((nint)a, (nint)dsl(k));
         File.Delete(path);
     }
 
@@ -284,7 +290,8 @@ public unsafe class Module1_2Tests
         var k = (std.lk*)a;
         dsm(k, null, 0);
         E(0, a[80]);
-        *(int*)(a + 8) = (int)g; *(int*)(a + 24) = (int)g + 2; *(int*)(a + 40) = 3;
+        // put back at the start of five unread characters
+        *(int*)(a + 8) = (int)g; *(int*)(a + 24) = (int)g; *(int*)(a + 40) = 5;
         dsp(k); dsp(k);
         E((int)g, W(a, 60));
         E((int)g + 5, W(a, 64));
@@ -293,8 +300,8 @@ public unsafe class Module1_2Tests
         E(1, W(a, 40));
         dso(k);
         E((int)g, W(a, 8));
-        E((int)g + 5, W(a, 24));
-        E(0, W(a, 40));
+        E((int)g, W(a, 24));
+        E(5, W(a, 40));
         *(int*)(a + 40) = 7; dso(k);
         E(7, W(a, 40));
     }

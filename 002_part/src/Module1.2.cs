@@ -1120,8 +1120,8 @@ internal partial class Module1
 		// current. Otherwise nothing changes.
 		if ((std.lk*)feo((std.ci*)a) == (std.lk*)((nint)a + 72))
 		{
-			int num = *(int*)((nint)a + 64);
-			ffd((std.ci*)a, *(int*)((nint)a + 60), num, num);
+			int num = *(int*)((nint)a + 60);
+			ffd((std.ci*)a, num, num, *(int*)((nint)a + 64));
 		}
 	}
 
