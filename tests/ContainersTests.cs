@@ -4,7 +4,7 @@ using Xunit;
 using static Module1;
 using C = RTC.ConfigBase;
 
-public unsafe class Part001Tests
+public unsafe class ContainersTests
 {
     delegate void* R(byte* f, byte* l, byte* d);
     delegate void V(byte* d, byte* s);

@@ -3,7 +3,7 @@ using System.IO;
 using Xunit;
 using static Module1;
 
-public unsafe class Module1_2Tests
+public unsafe class SequencesTests
 {
     static void E(nint x, nint y) => Assert.Equal(x, y);
     static byte* N(int n) => (byte*)@new((uint)n);
