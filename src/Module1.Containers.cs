@@ -906,7 +906,7 @@ internal partial class Module1
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
-        if ((nint)a != (nint)_Right)
+        if (a != _Right)
         {
             fjs(a);
             // kci runs before any words move, while both objects still hold their own state.
@@ -927,7 +927,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void jlc(bs* a, bs* _Right)
     {
-        if ((nint)a != (nint)_Right)
+        if (a != _Right)
         {
             fjs(a);
             kci((_Container_base0*)a, (_Container_base0*)_Right);
@@ -1087,7 +1087,7 @@ internal partial class Module1
     /// </summary>
     internal static uint jlw(uint p, omni.alignment_t align)
     {
-        return ((uint)(int)align + p - 1) & ~((uint)(int)align - 1);
+        return ((uint)align + p - 1) & ~((uint)align - 1);
     }
 
     /// <summary>
@@ -1105,9 +1105,8 @@ internal partial class Module1
             {
                 break;
             }
-            sbyte b4 = b2;
             a = (sbyte*)((nint)a + 1);
-            if (b4 == 0 || (b3 = *b) == 0)
+            if (b2 == 0)
             {
                 return true;
             }
@@ -1123,7 +1122,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool jly(sbyte* a, sbyte* b)
     {
-        if ((nint)a == (nint)b)
+        if (a == b)
         {
             return true;
         }
@@ -1135,9 +1134,8 @@ internal partial class Module1
             {
                 break;
             }
-            sbyte b4 = b2;
             a = (sbyte*)((nint)a + 1);
-            if (b4 == 0 || (b3 = *b) == 0)
+            if (b2 == 0)
             {
                 return true;
             }

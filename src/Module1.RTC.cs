@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using RTC;
 using coil;
 using Microsoft.Office.Interop.Word;
@@ -11,12 +12,12 @@ internal partial class Module1
 	/// Deep-copies a held Waypoint2DList into self. A null source gives a null result; otherwise a
 	/// new list is allocated and filled from the source.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.Waypoint2DList_var* dbd(RTC.Waypoint2DList_var* self, RTC.Waypoint2DList_var* _s)
 	{
 		// The holder's first word is its list pointer. Zero means it holds nothing, so self is set
 		// to null without allocating.
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			// 16 bytes matches the sequence header laid out in dew: bound at 0, length at 4, flag
 			// bytes at 8 and 9, buffer pointer at 12.
@@ -45,7 +46,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.Waypoint2DList**)self = value;
@@ -61,17 +62,17 @@ internal partial class Module1
 	/// Copies only the held pointer word, not the list, so both holders then refer to the same
 	/// list.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.Waypoint2DList_out* dbe(RTC.Waypoint2DList_out* self, RTC.Waypoint2DList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
 	/// <summary>
 	/// Copy-assignment for Waypoint3DList. The element copy is done entirely by dua.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.Waypoint3DList* dbf(RTC.Waypoint3DList* self, RTC.Waypoint3DList* _s)
 	{
 		dua((my*)self, (my*)_s);
@@ -81,10 +82,10 @@ internal partial class Module1
 	/// <summary>
 	/// Same null, allocate and free-on-throw pattern as dbd, copying through dua.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.Waypoint3DList_var* dbg(RTC.Waypoint3DList_var* self, RTC.Waypoint3DList_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.Waypoint3DList* ptr = (RTC.Waypoint3DList*)@new(16u);
 			bool flag = false;
@@ -108,7 +109,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.Waypoint3DList**)self = waypoint3DList;
@@ -120,14 +121,14 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.Waypoint3DList_out* dbh(RTC.Waypoint3DList_out* self, RTC.Waypoint3DList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.PointCloudPointList* dbi(RTC.PointCloudPointList* self, RTC.PointCloudPointList* _s)
 	{
 		duc((na*)self, (na*)_s);
@@ -137,10 +138,10 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern as dbd, copying through duc.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.PointCloudPointList_var* dbj(RTC.PointCloudPointList_var* self, RTC.PointCloudPointList_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.PointCloudPointList* ptr = (RTC.PointCloudPointList*)@new(16u);
 			bool flag = false;
@@ -164,7 +165,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.PointCloudPointList**)self = pointCloudPointList;
@@ -176,14 +177,14 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.PointCloudPointList_out* dbk(RTC.PointCloudPointList_out* self, RTC.PointCloudPointList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.ElementGeometryList* dbl(RTC.ElementGeometryList* self, RTC.ElementGeometryList* _s)
 	{
 		dtw((mu*)self, (mu*)_s);
@@ -193,10 +194,10 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern as dbd, copying through dtw.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.ElementGeometryList_var* dbm(RTC.ElementGeometryList_var* self, RTC.ElementGeometryList_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.ElementGeometryList* ptr = (RTC.ElementGeometryList*)@new(16u);
 			bool flag = false;
@@ -220,7 +221,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.ElementGeometryList**)self = elementGeometryList;
@@ -232,14 +233,14 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.ElementGeometryList_out* dbn(RTC.ElementGeometryList_out* self, RTC.ElementGeometryList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RangeList* dbo(RTC.RangeList* self, RTC.RangeList* _s)
 	{
 		dwp((je*)self, (je*)_s);
@@ -249,10 +250,10 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern as dbd, copying through dwp.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RangeList_var* dbp(RTC.RangeList_var* self, RTC.RangeList_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.RangeList* ptr = (RTC.RangeList*)@new(16u);
 			bool flag = false;
@@ -276,7 +277,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.RangeList**)self = rangeList;
@@ -288,14 +289,14 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RangeList_out* dbq(RTC.RangeList_out* self, RTC.RangeList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.IntensityList* dbr(RTC.IntensityList* self, RTC.IntensityList* _s)
 	{
 		// IntensityList is copied with the same dwp routine as RangeList, through the je view.
@@ -303,10 +304,10 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.IntensityList_var* dbs(RTC.IntensityList_var* self, RTC.IntensityList_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.IntensityList* ptr = (RTC.IntensityList*)@new(16u);
 			bool flag = false;
@@ -330,7 +331,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.IntensityList**)self = intensityList;
@@ -342,14 +343,14 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.IntensityList_out* dbt(RTC.IntensityList_out* self, RTC.IntensityList_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RFIDTagData* dbu(RTC.RFIDTagData* self, RTC.RFIDTagData* _s)
 	{
 		dew((hw*)self, (hw*)_s);
@@ -359,10 +360,10 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern as dbd, copying through dew.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RFIDTagData_var* dbv(RTC.RFIDTagData_var* self, RTC.RFIDTagData_var* _s)
 	{
-		if (*(int*)(IntPtr*)_s != 0)
+		if (*(int*)_s != 0)
 		{
 			RTC.RFIDTagData* ptr = (RTC.RFIDTagData*)@new(16u);
 			bool flag = false;
@@ -386,7 +387,7 @@ internal partial class Module1
 			{
 				if (!flag)
 				{
-					delete((void*)ptr);
+					delete(ptr);
 				}
 			}
 			*(RTC.RFIDTagData**)self = rFIDTagData;
@@ -398,10 +399,10 @@ internal partial class Module1
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static RTC.RFIDTagData_out* dbw(RTC.RFIDTagData_out* self, RTC.RFIDTagData_out* _s)
 	{
-		*(int*)(IntPtr*)self = *(int*)(IntPtr*)_s;
+		*(int*)self = *(int*)_s;
 		return self;
 	}
 
@@ -441,7 +442,7 @@ internal partial class Module1
 			// would leave those instances pointing at freed memory.
 			if (value != emptyString)
 			{
-				delete((void*)value);
+				delete(value);
 			}
 		}
 	}
@@ -977,7 +978,7 @@ internal partial class Module1
 	/// <summary>
 	/// Assignment delegates the whole copy to dvs and returns self for chaining.
 	/// </summary>
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static ic* dfk(ic* self, ic* s)
 	{
 		dvs((ie*)self, (ie*)s);
@@ -1020,35 +1021,35 @@ internal partial class Module1
 		}
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static ih* dfo(ih* self, ih* s)
 	{
 		dpf((ii*)self, (ii*)s);
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static ij* dfq(ij* self, ij* s)
 	{
 		dph((ik*)self, (ik*)s);
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static il* dfs(il* self, il* s)
 	{
 		dpj((im*)self, (im*)s);
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static io* dfu(io* self, io* s)
 	{
 		dpl((ip*)self, (ip*)s);
 		return self;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static iq* dfw(iq* self, iq* s)
 	{
 		dwd((ir*)self, (ir*)s);
@@ -1071,7 +1072,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static it* dfy(it* self, it* s)
 	{
 		dwf((iu*)self, (iu*)s);
@@ -1094,7 +1095,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static iv* dga(iv* self, iv* s)
 	{
 		dwh((iw*)self, (iw*)s);
@@ -1117,7 +1118,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 12) = 0;
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
+	[SpecialName]
 	internal unsafe static ix* dgc(ix* self, ix* s)
 	{
 		dwj((iy*)self, (iy*)s);

@@ -1047,10 +1047,9 @@ internal partial class Module1
 
 	internal static unsafe std.dj* dsi(std.bq* a, std.dj* b)
 	{
-		sbyte* ptr;
 		// A capacity of 16 or more means offset 0 holds a pointer to the characters. At 15 or
 		// below they sit inline, so capacity 15 returns a itself.
-		ptr = ((0x10u <= (uint)(*(int*)((nint)a + 20))) ? ((sbyte*)(*(int*)a)) : ((sbyte*)a));
+		sbyte* ptr = ((0x10u <= (uint)(*(int*)((nint)a + 20))) ? ((sbyte*)(*(int*)a)) : ((sbyte*)a));
 		*(int*)b = (int)ptr;
 		return b;
 	}
@@ -1096,8 +1095,7 @@ internal partial class Module1
 	internal static unsafe void dsm(std.lk* a, _iobuf* _File, std.lk._Initfl _Which)
 	{
 		// The flag at 80 is set only for _Openfl, and dsl clears it.
-		int num = ((_Which == std.lk._Initfl._Openfl) ? 1 : 0);
-		*(sbyte*)((nint)a + 80) = (sbyte)num;
+		*(sbyte*)((nint)a + 80) = (sbyte)((_Which == std.lk._Initfl._Openfl) ? 1 : 0);
 		*(sbyte*)((nint)a + 73) = 0;
 		ffe((std.ci*)a);
 		// With a null file, only the reset above applies and no area is set up.
@@ -1106,8 +1104,8 @@ internal partial class Module1
 			// Both areas are given the same three stream fields (offsets 8, 0 and 4), so get and
 			// put share the stream's own pointers.
 			sbyte** ptr = (sbyte**)((nint)_File + 8);
-			_iobuf* ptrOutStreambuf = (_iobuf*)((nint)_File + 4);
-			ffe((std.ci*)a, ptr, (sbyte**)_File, (int*)ptrOutStreambuf, ptr, (sbyte**)_File, (int*)ptrOutStreambuf);
+			int* count = (int*)((nint)_File + 4);
+			ffe((std.ci*)a, ptr, (sbyte**)_File, count, ptr, (sbyte**)_File, count);
 		}
 		*(int*)((nint)a + 84) = (int)_File;
 		*(int*)((nint)a + 76) = att;
@@ -1118,7 +1116,7 @@ internal partial class Module1
 	{
 		// Restores the pointers saved at 60 and 64 only while the one-byte area at 72 is still
 		// current. Otherwise nothing changes.
-		if ((std.lk*)feo((std.ci*)a) == (std.lk*)((nint)a + 72))
+		if (feo((std.ci*)a) == (sbyte*)((nint)a + 72))
 		{
 			int num = *(int*)((nint)a + 60);
 			ffd((std.ci*)a, num, num, *(int*)((nint)a + 64));
@@ -1129,13 +1127,13 @@ internal partial class Module1
 	{
 		// The area from 72 to 73 holds one byte. The current position is saved at 60 and 64 only
 		// if that area is not already active, so calling this twice keeps the first saved values.
-		std.lk* ptr = (std.lk*)((nint)a + 72);
-		if ((std.lk*)feo((std.ci*)a) != ptr)
+		sbyte* ptr = (sbyte*)((nint)a + 72);
+		if (feo((std.ci*)a) != ptr)
 		{
 			*(int*)((nint)a + 60) = (int)feo((std.ci*)a);
 			*(int*)((nint)a + 64) = fes((std.ci*)a);
 		}
-		ffd((std.ci*)a, (sbyte*)ptr, (sbyte*)ptr, (sbyte*)((nint)a + 73));
+		ffd((std.ci*)a, ptr, ptr, (sbyte*)((nint)a + 73));
 	}
 
 	internal static unsafe std.ar* cga(std.ce* a, std.ar* b)

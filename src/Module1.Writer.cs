@@ -1,5 +1,7 @@
+using System.Runtime.InteropServices;
+
 internal partial class Module1 {
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringsMatch(sbyte* first, sbyte* second) {
         while (true) {
             sbyte left = *first;
@@ -10,8 +12,8 @@ internal partial class Module1 {
             if (left == 0) {
                 return true;
             }
-            first = (sbyte*)((nint)first + 1);
-            second = (sbyte*)((nint)second + 1);
+            first++;
+            second++;
         }
     }
 
@@ -24,15 +26,9 @@ internal partial class Module1 {
             uint objRef = (uint)(*(int*)((nint)obj + 4));
             if (objRef != 0u && objRef != 1u) {
                 Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frs(objRef, bzo);
-                Writer._objref_mWriter* result;
                 // A null from frs is replaced by eyc(), so callers get the same value as for
                 // unusable input.
-                if (narrowed != null) {
-                    result = narrowed;
-                } else {
-                    result = eyc();
-                }
-                return result;
+                return narrowed != null ? narrowed : eyc();
             }
         }
         return eyc();
@@ -44,13 +40,7 @@ internal partial class Module1 {
             // Same checks as NarrowWriter, with frt used in place of frs.
             if (objRef != 0u && objRef != 1u) {
                 Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frt(objRef, bzo);
-                Writer._objref_mWriter* result;
-                if (narrowed != null) {
-                    result = narrowed;
-                } else {
-                    result = eyc();
-                }
-                return result;
+                return narrowed != null ? narrowed : eyc();
             }
         }
         return eyc();
@@ -74,21 +64,21 @@ internal partial class Module1 {
         *(bool*)((nint)descriptor + 64) = exb(stream);
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsWriterRepositoryId(Writer._pof_mWriter* factory, sbyte* repoId) {
-        return (nint)repoId == (nint)bzo || StringsMatch(repoId, bzo);
+        return repoId == bzo || StringsMatch(repoId, bzo);
     }
 
     internal static unsafe void* PointerToInterface(Writer._impl_mWriter* servant, sbyte* repoId) {
         // Pointer identity is tried before the byte-by-byte comparisons, which run only when
         // neither pointer matches exactly.
-        if ((nint)repoId == (nint)bzo) {
+        if (repoId == bzo) {
             // Both the identity and string-match paths for bzo return the address 12 bytes below
             // servant.
             return (void*)((nint)servant - 12);
         }
         sbyte* objectRepoId = *(sbyte**)ccz;
-        if ((nint)repoId == (nint)objectRepoId) {
+        if (repoId == objectRepoId) {
             // The object repository id yields the fixed value 1, not an address derived from
             // servant.
             return (void*)1;
@@ -112,19 +102,19 @@ internal partial class Module1 {
         return myWord.Obj.oCurrentCursorPositionY();
     }
 
-    internal static unsafe void GotoStart(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+    internal static unsafe void GotoStart(mWriterSVC_impl* service, [MarshalAs(UnmanagedType.U1)] bool sel) {
         myWord.Obj.gotoStart();
     }
 
-    internal static unsafe void GotoEnd(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+    internal static unsafe void GotoEnd(mWriterSVC_impl* service, [MarshalAs(UnmanagedType.U1)] bool sel) {
         myWord.Obj.gotoEnd();
     }
 
-    internal static unsafe void GotoStartOfLine(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+    internal static unsafe void GotoStartOfLine(mWriterSVC_impl* service, [MarshalAs(UnmanagedType.U1)] bool sel) {
         myWord.Obj.gotoStartOfLine();
     }
 
-    internal static unsafe void GotoEndOfLine(mWriterSVC_impl* service, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool sel) {
+    internal static unsafe void GotoEndOfLine(mWriterSVC_impl* service, [MarshalAs(UnmanagedType.U1)] bool sel) {
         myWord.Obj.gotoEndOfLine();
     }
 }
