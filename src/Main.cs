@@ -28,7 +28,7 @@ internal partial class Module1
 		delete(text);
 		try
 		{
-			dby(listener, null);
+			OnConfigUpdate(listener, null);
 		}
 		catch (Exception e)
 		{
@@ -39,7 +39,7 @@ internal partial class Module1
 		// The servant activated: an object whose reference (word 0 the repository id, word 4 the
 		// servant) is for Writer::mWriter.
 		omniObjRef* reference = (omniObjRef*)@new(8u);
-		*(int*)reference = (int)bzo;
+		*(int*)reference = (int)WriterRepositoryId;
 		*(int*)((byte*)reference + 4) = (int)servant;
 		CORBA.Object* obj = (CORBA.Object*)@new(8u);
 		jmg(obj, reference);
@@ -76,10 +76,10 @@ internal partial class Module1
 		}
 
 		des(rtc, 0);
-		deq(rtc);
-		dde(servant);
-		ddg(rtc);
-		dcb(listener);
+		OnFinalize(rtc);
+		DestroyWriterServant(servant);
+		DestroyWordRTC(rtc);
+		DestroyConfigUpdateParam(listener);
 		return 0;
 	}
 }

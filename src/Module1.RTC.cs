@@ -409,12 +409,12 @@ internal partial class Module1
 	/// <summary>
 	/// Only the 32-bit field at offset 4 of self is passed on; config_set is not read.
 	/// </summary>
-	internal unsafe static void dby(MyConfigUpdateParam* self, coil.Properties* config_set)
+	internal unsafe static void OnConfigUpdate(MyConfigUpdateParam* self, coil.Properties* config_set)
 	{
-		dep(*(int*)((byte*)self + 4));
+		ConfigUpdate(*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void dcb(MyConfigUpdateParam* self)
+	internal unsafe static void DestroyConfigUpdateParam(MyConfigUpdateParam* self)
 	{
 		flu((RTC.ConfigurationSetListener*)self);
 	}
@@ -551,13 +551,13 @@ internal partial class Module1
 	/// Writer service servant. The mWriter skeleton and ServantBase go before the mWriter
 	/// implementation part, and omniServant goes last.
 	/// </summary>
-	internal unsafe static void dde(mWriterSVC_impl* self)
+	internal unsafe static void DestroyWriterServant(mWriterSVC_impl* self)
 	{
 		mWriterSVC_impl* ptr = (mWriterSVC_impl*)((byte*)self + 8);
-		faj(ptr);
-		ezm((POA_Writer.mWriter*)((byte*)self + 56));
+		DestroyWriterServantPart(ptr);
+		DestroyWriterSkeleton((POA_Writer.mWriter*)((byte*)self + 56));
 		fld((PortableServer.ServantBase*)((byte*)self + 52));
-		ezg((Writer._impl_mWriter*)((byte*)self + 40));
+		DestroyWriterImpl((Writer._impl_mWriter*)((byte*)self + 40));
 		fkl((omniServant*)ptr);
 	}
 
@@ -566,10 +566,10 @@ internal partial class Module1
 	/// 35180 down to ServantBase at 35148, then the implementation bases from 35136 down to 35068.
 	/// omniServant goes last, so each base outlives every part built on it.
 	/// </summary>
-	internal unsafe static void ddg(WordRTC* self)
+	internal unsafe static void DestroyWordRTC(WordRTC* self)
 	{
 		WordRTC* ptr = (WordRTC*)((byte*)self + 35036);
-		den(ptr);
+		DestroyWordRTCPart(ptr);
 		fkg((POA_OpenRTM.DataFlowComponent*)((byte*)self + 35180));
 		fkp((POA_RTC.DataFlowComponent*)((byte*)self + 35176));
 		fkq((POA_RTC.DataFlowComponentAction*)((byte*)self + 35172));
@@ -778,7 +778,7 @@ internal partial class Module1
 	/// Closes the object held in myWord.Obj, then reports success. An exception from Close
 	/// propagates instead of being turned into an error code.
 	/// </summary>
-	internal unsafe static RTC.ReturnCode_t deq(WordRTC* self)
+	internal unsafe static RTC.ReturnCode_t OnFinalize(WordRTC* self)
 	{
 		myWord.Obj.Close();
 		return RTC.ReturnCode_t.RTC_OK;

@@ -25,7 +25,7 @@ internal partial class Module1 {
             // obj.
             uint objRef = (uint)(*(int*)((nint)obj + 4));
             if (objRef != 0u && objRef != 1u) {
-                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frs(objRef, bzo);
+                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frs(objRef, WriterRepositoryId);
                 // A null from frs is replaced by eyc(), so callers get the same value as for
                 // unusable input.
                 return narrowed != null ? narrowed : eyc();
@@ -39,7 +39,7 @@ internal partial class Module1 {
             uint objRef = (uint)(*(int*)((nint)obj + 4));
             // Same checks as NarrowWriter, with frt used in place of frs.
             if (objRef != 0u && objRef != 1u) {
-                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frt(objRef, bzo);
+                Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frt(objRef, WriterRepositoryId);
                 return narrowed != null ? narrowed : eyc();
             }
         }
@@ -66,15 +66,15 @@ internal partial class Module1 {
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsWriterRepositoryId(Writer._pof_mWriter* factory, sbyte* repoId) {
-        return repoId == bzo || StringsMatch(repoId, bzo);
+        return repoId == WriterRepositoryId || StringsMatch(repoId, WriterRepositoryId);
     }
 
     internal static unsafe void* PointerToInterface(Writer._impl_mWriter* servant, sbyte* repoId) {
         // Pointer identity is tried before the byte-by-byte comparisons, which run only when
         // neither pointer matches exactly.
-        if (repoId == bzo) {
-            // Both the identity and string-match paths for bzo return the address 12 bytes below
-            // servant.
+        if (repoId == WriterRepositoryId) {
+            // Both the identity and string-match paths for WriterRepositoryId return the address
+            // 12 bytes below servant.
             return (void*)((nint)servant - 12);
         }
         sbyte* objectRepoId = *(sbyte**)ccz;
@@ -83,7 +83,7 @@ internal partial class Module1 {
             // servant.
             return (void*)1;
         }
-        if (StringsMatch(repoId, bzo)) {
+        if (StringsMatch(repoId, WriterRepositoryId)) {
             return (void*)((nint)servant - 12);
         }
         if (StringsMatch(repoId, objectRepoId)) {
@@ -92,7 +92,7 @@ internal partial class Module1 {
         return null;
     }
 
-    internal static unsafe sbyte* MostDerivedRepositoryId(Writer._impl_mWriter* servant) { return bzo; }
+    internal static unsafe sbyte* MostDerivedRepositoryId(Writer._impl_mWriter* servant) { return WriterRepositoryId; }
 
     internal static unsafe float CurrentCursorPositionX(mWriterSVC_impl* service) {
         return myWord.Obj.oCurrentCursorPositionX();

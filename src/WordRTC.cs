@@ -44,7 +44,7 @@ internal partial class Module1
 	/// <summary>
 	/// Writer::mWriter's repository id.
 	/// </summary>
-	internal static readonly unsafe sbyte* bzo = crtString("IDL:Writer/mWriter:1.0");
+	internal static readonly unsafe sbyte* WriterRepositoryId = crtString("IDL:Writer/mWriter:1.0");
 
 	private static int nilWriter;
 
@@ -65,15 +65,15 @@ internal partial class Module1
 	}
 
 	// The service keeps no state, and the Writer skeleton's parts hold none.
-	internal unsafe static void faj(mWriterSVC_impl* self)
+	internal unsafe static void DestroyWriterServantPart(mWriterSVC_impl* self)
 	{
 	}
 
-	internal unsafe static void ezg(Writer._impl_mWriter* self)
+	internal unsafe static void DestroyWriterImpl(Writer._impl_mWriter* self)
 	{
 	}
 
-	internal unsafe static void ezm(POA_Writer.mWriter* self)
+	internal unsafe static void DestroyWriterSkeleton(POA_Writer.mWriter* self)
 	{
 	}
 
@@ -81,7 +81,7 @@ internal partial class Module1
 	/// The component's own part: frees the document name's text when it lives in its own block,
 	/// and leaves the name empty.
 	/// </summary>
-	internal unsafe static void den(WordRTC* self)
+	internal unsafe static void DestroyWordRTCPart(WordRTC* self)
 	{
 		if (0x10u <= (uint)*(int*)((byte*)self + 20))
 		{
@@ -95,7 +95,7 @@ internal partial class Module1
 	/// <summary>
 	/// The configuration update: Word opens the document that the component's name names.
 	/// </summary>
-	internal unsafe static void dep(int rtc)
+	internal unsafe static void ConfigUpdate(int rtc)
 	{
 		byte* name = (byte*)rtc + 35036;
 		sbyte* text = (0x10u <= (uint)*(int*)(name + 20)) ? (sbyte*)*(int*)name : (sbyte*)name;
@@ -110,7 +110,7 @@ internal partial class Module1
 	internal unsafe static bool DispatchWriter(mWriterSVC_impl* servant, string operation, cdrStream* request, cdrStream* reply)
 	{
 		// The interface that the servant's ServantBase part (52) finds is its _impl_mWriter part (40).
-		mWriterSVC_impl* service = (mWriterSVC_impl*)((byte*)PointerToInterface((Writer._impl_mWriter*)((byte*)servant + 52), bzo) - 40);
+		mWriterSVC_impl* service = (mWriterSVC_impl*)((byte*)PointerToInterface((Writer._impl_mWriter*)((byte*)servant + 52), WriterRepositoryId) - 40);
 		_0RL_cd_676D4F73C2F8AF78_00000000* result = (_0RL_cd_676D4F73C2F8AF78_00000000*)@new(72u);
 		_0RL_cd_676D4F73C2F8AF78_30000000* argument = (_0RL_cd_676D4F73C2F8AF78_30000000*)@new(72u);
 		bool known = true;

@@ -204,7 +204,7 @@ public unsafe class RTCTests
         Module1.ddb((RTC.ht*)servant);
         Module1.ddc((RTC.hu*)servant);
         Module1.ddd((RTC.CorbaPort*)servant);
-        Module1.dde((mWriterSVC_impl*)servant);
+        Module1.DestroyWriterServant((mWriterSVC_impl*)servant);
         Module1.ddx((RTC._impl_ComponentAction*)servant);
         Module1.ddy((RTC._impl_LightweightRTObject*)servant);
         Module1.ddz((SDOPackage._impl_SDOSystemElement*)servant);
@@ -227,7 +227,7 @@ public unsafe class RTCTests
         byte* name = rtc + 35036;
         Module1.ced((std.bq*)name, 5048, (sbyte)'d');
         byte* text = *(byte**)name;
-        Module1.ddg((WordRTC*)rtc);
+        Module1.DestroyWordRTC((WordRTC*)rtc);
         Assert.Equal(15, *(int*)(name + 20));
         Assert.Equal(0, *(int*)(name + 16));
         Assert.Equal(0, *name);

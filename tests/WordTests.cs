@@ -30,25 +30,25 @@ public unsafe class WordTests
     static (float, float) Position() => (Module1.CurrentCursorPositionX(null), Module1.CurrentCursorPositionY(null));
 
     [Fact]
-    public void ConfigurationUpdateOpensTheNamedDocumentAndDeactivationClosesWord()
+    public void ConfigurationUpdateOpensTheNamedDocumentAndFinalizingClosesWord()
     {
         myWord.Obj = new myWord();
         WordRTC* rtc = Component(Document("first line\nsecond\n"), out MyConfigUpdateParam* listener);
-        Module1.dby(listener, null);
+        Module1.OnConfigUpdate(listener, null);
         Module1.GotoEnd(null, false);
         Assert.Equal((72f + 6 * 6, 72f + 12), Position());
-        Module1.dcb(listener);
+        Module1.DestroyConfigUpdateParam(listener);
 
         Component("", out MyConfigUpdateParam* blankListener);
-        Module1.dby(blankListener, null);
+        Module1.OnConfigUpdate(blankListener, null);
         Module1.GotoEnd(null, false);
         Assert.Equal((72f, 72f), Position());
 
         Component("/nonexistent/missing.txt", out MyConfigUpdateParam* missingListener);
-        Assert.ThrowsAny<IOException>(() => Module1.dby(missingListener, null));
+        Assert.ThrowsAny<IOException>(() => Module1.OnConfigUpdate(missingListener, null));
 
         Assert.Equal(RTC.ReturnCode_t.RTC_OK, Module1.des(rtc, 0));
-        Assert.Equal(RTC.ReturnCode_t.RTC_OK, Module1.deq(rtc));
+        Assert.Equal(RTC.ReturnCode_t.RTC_OK, Module1.OnFinalize(rtc));
         Assert.ThrowsAny<Exception>(() => Position());
     }
 

@@ -8,7 +8,7 @@ public unsafe class WriterTests
     public void NarrowingGivesTheWriterReferenceOrNil()
     {
         byte* reference = New(8), other = New(8), obj = New(8);
-        *(int*)reference = (int)Module1.bzo;
+        *(int*)reference = (int)Module1.WriterRepositoryId;
         *(int*)other = (int)Module1.crtString("IDL:Writer/mReader:1.0");
         Writer._objref_mWriter* nil = Module1.NilWriter();
         Assert.True(nil != null && nil == Module1.NilWriter());
@@ -36,15 +36,15 @@ public unsafe class WriterTests
         sbyte* writerText = Module1.crtString("IDL:Writer/mWriter:1.0");
         sbyte* objectText = Module1.crtString("IDL:omg.org/CORBA/Object:1.0");
         sbyte* otherText = Module1.crtString("IDL:Writer/mWriter:1.1");
-        Assert.True(Module1.IsWriterRepositoryId(null, Module1.bzo));
+        Assert.True(Module1.IsWriterRepositoryId(null, Module1.WriterRepositoryId));
         Assert.True(Module1.IsWriterRepositoryId(null, writerText));
         Assert.False(Module1.IsWriterRepositoryId(null, otherText));
-        Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, Module1.bzo) == impl - 12);
+        Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, Module1.WriterRepositoryId) == impl - 12);
         Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, writerText) == impl - 12);
         Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, *Module1.ccz) == (void*)1);
         Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, objectText) == (void*)1);
         Assert.True(Module1.PointerToInterface((Writer._impl_mWriter*)impl, otherText) == null);
-        Assert.True(Module1.MostDerivedRepositoryId((Writer._impl_mWriter*)impl) == Module1.bzo);
+        Assert.True(Module1.MostDerivedRepositoryId((Writer._impl_mWriter*)impl) == Module1.WriterRepositoryId);
     }
 
     static cdrStream* Stream(uint size)
