@@ -17,7 +17,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe Writer._objref_mWriter* NilWriter() { return eyc(); }
+    internal static unsafe Writer._objref_mWriter* NilWriter() { return NilWriterReference(); }
 
     internal static unsafe Writer._objref_mWriter* NarrowWriter(CORBA.Object* obj) {
         if (obj != null) {
@@ -26,12 +26,12 @@ internal partial class Module1 {
             uint objRef = (uint)(*(int*)((nint)obj + 4));
             if (objRef != 0u && objRef != 1u) {
                 Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frs(objRef, WriterRepositoryId);
-                // A null from frs is replaced by eyc(), so callers get the same value as for
-                // unusable input.
-                return narrowed != null ? narrowed : eyc();
+                // A null from frs is replaced by NilWriterReference(), so callers get the same value
+                // as for unusable input.
+                return narrowed != null ? narrowed : NilWriterReference();
             }
         }
-        return eyc();
+        return NilWriterReference();
     }
 
     internal static unsafe Writer._objref_mWriter* UncheckedNarrowWriter(CORBA.Object* obj) {
@@ -40,10 +40,10 @@ internal partial class Module1 {
             // Same checks as NarrowWriter, with frt used in place of frs.
             if (objRef != 0u && objRef != 1u) {
                 Writer._objref_mWriter* narrowed = (Writer._objref_mWriter*)frt(objRef, WriterRepositoryId);
-                return narrowed != null ? narrowed : eyc();
+                return narrowed != null ? narrowed : NilWriterReference();
             }
         }
-        return eyc();
+        return NilWriterReference();
     }
 
     internal static unsafe void WriteFloatValue(_0RL_cd_676D4F73C2F8AF78_00000000* descriptor, cdrStream* stream) {

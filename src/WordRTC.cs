@@ -51,7 +51,7 @@ internal partial class Module1
 	/// <summary>
 	/// mWriter::_nil(): one nil reference, made on first use, the same ever after.
 	/// </summary>
-	internal unsafe static Writer._objref_mWriter* eyc()
+	internal unsafe static Writer._objref_mWriter* NilWriterReference()
 	{
 		if (nilWriter == 0)
 		{
